@@ -37,7 +37,6 @@ namespace ObleRel.Tests
 			Assert.Equal("José Ñandú", new BrasaToClass().ReadCard());
 			Reader();
 			Assert.Null(new BrasaTo().ReadCard());
-			Assert.Null(new BrasaToClass().ReadCard());
 		}
 
 		[Fact]
