@@ -57,6 +57,12 @@ namespace ObleRel
 		}
 		public void Dispose()
 		{
+			if (this.m_ConnectionPoint != null)
+			{
+				foreach (_DBrasaToEvents_SinkHelper sink in this.m_aEventSinkHelpers)
+					this.m_ConnectionPoint.Unadvise(sink.m_dwCookie);
+				Marshal.ReleaseComObject(this.m_ConnectionPoint);
+			}
 			GC.SuppressFinalize(this);
 		}
 	}
