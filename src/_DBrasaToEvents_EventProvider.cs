@@ -23,7 +23,6 @@ namespace ObleRel
 		private UCOMIConnectionPoint m_ConnectionPoint;
 		private void Init()
 		{
-			UCOMIConnectionPoint cP = null;
 			Guid gUID = new Guid(new byte[]
 			{
 				195,
@@ -45,8 +44,7 @@ namespace ObleRel
 			});
 			// Looks up the connection point for the event interface identified by this GUID; sinks
 			// attach through it.
-			this.m_ConnectionPointContainer.FindConnectionPoint(ref gUID, out cP);
-			this.m_ConnectionPoint = (UCOMIConnectionPoint)cP;
+			this.m_ConnectionPointContainer.FindConnectionPoint(ref gUID, out this.m_ConnectionPoint);
 			this.m_aEventSinkHelpers = new ArrayList();
 		}
 		public _DBrasaToEvents_EventProvider(object container)
