@@ -22,7 +22,7 @@ namespace ObleRel
 		private UCOMIConnectionPoint m_ConnectionPoint;
 		private void Init()
 		{
-			Guid gUID = new Guid(new byte[]
+			Guid eventsGuid = new Guid(new byte[]
 			{
 				195,
 				174,
@@ -43,7 +43,7 @@ namespace ObleRel
 			});
 			// Looks up the connection point for the event interface identified by this GUID; sinks
 			// attach through it.
-			this.m_ConnectionPointContainer.FindConnectionPoint(ref gUID, out this.m_ConnectionPoint);
+			this.m_ConnectionPointContainer.FindConnectionPoint(ref eventsGuid, out this.m_ConnectionPoint);
 			this.m_aEventSinkHelpers = new ArrayList();
 		}
 		public _DBrasaToEvents_EventProvider(object container)
